@@ -54,9 +54,9 @@ namespace VALNEVIK.Utilities.FeatureTagging
 
             foreach (var feature in featureArray)
             {
-                // Add throws ArgumentException on a repeated name, so "A;A" fails. Names are kept
-                // as written, including surrounding spaces.
-                featureDictionary.Add(feature, "True");
+                // A repeated name is set once, so "A;A" enables A. Names are kept as written,
+                // including surrounding spaces.
+                featureDictionary[feature] = "True";
             }
 
             return new DictionaryFeatureSetProvider(featureDictionary);

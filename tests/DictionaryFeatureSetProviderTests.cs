@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 
 namespace VALNEVIK.Utilities.FeatureTagging.Tests
@@ -24,9 +23,9 @@ namespace VALNEVIK.Utilities.FeatureTagging.Tests
         }
 
         [Fact]
-        public void Deserialize_RepeatedName_Throws()
+        public void Deserialize_RepeatedName_IsEnabled()
         {
-            Assert.Throws<ArgumentException>(() => DictionaryFeatureSetProvider.Deserialize("A;A"));
+            Assert.True(new FeatureContext(DictionaryFeatureSetProvider.Deserialize("A;A")).IsEnabled("A"));
         }
     }
 }
