@@ -29,12 +29,10 @@ namespace VALNEVIK.Utilities.FeatureTagging
         internal static FeatureContextFactoryConfiguration GetDefaultConfiguration()
         {
             // Get config values from the application settings
-            var fcfc = new FeatureContextFactoryConfiguration { 
+            return new FeatureContextFactoryConfiguration { 
                 ProviderScope = Settings.Default.DefaultFeatureContextScope,
                 ProviderBaseKeyPath = Settings.Default.DefaultRegistryProviderBaseKey,
                 ProviderType = Type.GetType(Settings.Default.DefaultFeatureSetProviderType)};
-
-            return fcfc;
         }
 
         private static FactoryHelper GetHelper()
