@@ -15,7 +15,7 @@ namespace VALNEVIK.Utilities.FeatureTagging
         private static readonly Lazy<FactoryHelper> _helper = new Lazy<FactoryHelper>(GetHelper);
 
         /// <summary>
-        /// Gets an FeatureContext using an implementation of FeatureSetProviderFactory.GetProvider,
+        /// Gets an FeatureContext using an implementation of FactoryHelper.GetProvider,
         /// based on this assembly's application settings.
         /// </summary>
         /// <returns>IFeatureContext instance</returns>

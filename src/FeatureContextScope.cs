@@ -2,7 +2,7 @@ namespace VALNEVIK.Utilities.FeatureTagging
 {
     /// <summary>
     /// Maps to the VALNEVIK.Utilities.Settings.DefaultFeatureContextScope setting. The two
-    /// supported feature context scores correspond to the two registry locations for feature
+    /// supported feature context scopes correspond to the two registry locations for feature
     /// sets on a machine.
     /// </summary>
     public enum FeatureContextScope
